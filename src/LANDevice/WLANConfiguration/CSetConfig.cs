@@ -1,0 +1,168 @@
+/*
+ * Carries the settings a caller supplies to change a wireless network: bit rate, channel, network
+ * name, beacon type, address filtering, and the encryption and authentication modes. It holds only
+ * part of what CInfo reports and leaves out state, status, standard, BSSID and the limits for the
+ * name and key. Its properties appear under a different PropertyGrid category, values are stored
+ * unchecked, and disposal follows the same Dispose(true) path.
+ */
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace FENLENOR.LANDevice.WLANConfiguration
+{
+	public sealed class CSetConfig : IDisposable
+	{
+		private string maxBitRate;
+
+		/// <summary>
+		/// Unsigned like CInfo.NewChannel, so a value read from CInfo can be copied here without
+		/// conversion. It is zero until set.
+		/// </summary>
+		private uint channel;
+
+		private string ssid;
+
+		private string beaconType;
+
+		private bool macAddressControlEnabled;
+
+		private string basicEncryptionModes;
+
+		private string basicAuthenticationMode;
+
+		[DefaultValue("")]
+		[Category("NewDeviceInfo")]
+		public string NewMaxBitRate
+		{
+			get
+			{
+				string str = this.maxBitRate;
+				return str;
+			}
+			set
+			{
+				this.maxBitRate = value;
+			}
+		}
+
+		[DefaultValue("")]
+		[Category("NewDeviceInfo")]
+		public uint NewChannel
+		{
+			get
+			{
+				uint num = this.channel;
+				return num;
+			}
+			set
+			{
+				this.channel = value;
+			}
+		}
+
+		[DefaultValue("")]
+		[Category("NewDeviceInfo")]
+		public string NewSSID
+		{
+			get
+			{
+				string str = this.ssid;
+				return str;
+			}
+			set
+			{
+				this.ssid = value;
+			}
+		}
+
+		[DefaultValue("")]
+		[Category("NewDeviceInfo")]
+		public string NewBeaconType
+		{
+			get
+			{
+				string str = this.beaconType;
+				return str;
+			}
+			set
+			{
+				this.beaconType = value;
+			}
+		}
+
+		[DefaultValue("")]
+		[Category("NewDeviceInfo")]
+		public bool NewMACAddressControlEnabled
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				bool flag = this.macAddressControlEnabled;
+				return flag;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				this.macAddressControlEnabled = value;
+			}
+		}
+
+		[DefaultValue("")]
+		[Category("NewDeviceInfo")]
+		public string NewBasicEncryptionModes
+		{
+			get
+			{
+				string str = this.basicEncryptionModes;
+				return str;
+			}
+			set
+			{
+				this.basicEncryptionModes = value;
+			}
+		}
+
+		[Category("NewDeviceInfo")]
+		[DefaultValue("")]
+		public string NewBasicAuthenticationMode
+		{
+			get
+			{
+				string str = this.basicAuthenticationMode;
+				return str;
+			}
+			set
+			{
+				this.basicAuthenticationMode = value;
+			}
+		}
+
+		public CSetConfig()
+		{
+		}
+
+		private void ReleaseManagedResources()
+		{
+		}
+
+		/// <summary>
+		/// This runs only through the public Dispose, which always passes true, so
+		/// ReleaseManagedResources is called once per Dispose() call.
+		/// </summary>
+		protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				this.ReleaseManagedResources();
+			}
+		}
+
+		public void Dispose()
+		{
+			this.Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}
