@@ -12,8 +12,6 @@ using System.Collections.Specialized;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 using System.Xml.Schema;
-using FENLENOR.ErrorHandling;
-using FENLENOR.Enums;
 
 namespace FENLENOR.InternetGatewayDevice.LanConfigSecurity
 {

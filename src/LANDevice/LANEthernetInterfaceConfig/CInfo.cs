@@ -11,8 +11,6 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 using System.Xml.Schema;
-using FENLENOR.ErrorHandling;
-using FENLENOR.Enums;
 
 namespace FENLENOR.LANDevice.LANEthernetInterfaceConfig
 {
