@@ -124,7 +124,7 @@ namespace FENLENOR
 
 		/// <summary>
 		/// Builds m_ListServices from the stored service list. For each known URN found anywhere in
-		/// the text, it cuts out the slice after the next service marker and passes that slice to
+		/// the text, it cuts out the service block that holds the URN and passes that block to
 		/// ServiceFactory2List as the control URL. It returns 0 whenever it completes, and the
 		/// factory's result is not used.
 		/// </summary>
@@ -170,17 +170,19 @@ namespace FENLENOR
 					int npos2=0;
 					if (-1!=ss)
 					{
-								// The marker search starts at the URN's position, not at 0, so the
-								// slice taken belongs to the first marker that follows the URN.
-								nbeg = m_pstrServiceList.IndexOf(strbegserviceMarker,ss);
-								npos = nbeg + 1;
-								npos2 = m_pstrServiceList.IndexOf(strbegserviceMarker,npos);
+								// The slice runs from the last marker before the URN (or the start of
+								// the text) to the next marker after it (or the end), so it is the
+								// block that holds this URN.
+								nbeg = m_pstrServiceList.LastIndexOf(strbegserviceMarker,ss);
+								npos = (-1==nbeg) ? 0 : nbeg + strbegserviceMarker.Length;
+								npos2 = m_pstrServiceList.IndexOf(strbegserviceMarker,ss);
+								if (-1==npos2) npos2 = m_pstrServiceList.Length;
 								npos2-=1; // Substract the next character as the begin of servie-section
 					}
 					{
-						// For example, with the URN at 100, the marker at 150 and the next marker
-						// at 300, npos is 151, npos2 is 299 and nsize is 149, so Substring takes
-						// characters 151 to 299.
+						// For example, with a marker at 50, the URN at 100 and the next marker
+						// at 300, npos is 61, npos2 is 299 and nsize is 239, so Substring takes
+						// characters 61 to 299.
 						int nsize = npos2 - npos +1;
 						string pstrOneService = m_pstrServiceList.Substring(npos,nsize);
 						int nres = ServiceFactory2List(m_ListServices,strServiceType,pstrOneService);
