@@ -344,7 +344,7 @@ namespace FENLENOR.InternetGatewayDevice.Time
 					pGetInfoResponse.NewCurrentLocalTime = stringCollection2[2];
 					pGetInfoResponse.NewLocalTimeZone = stringCollection2[3];
 					pGetInfoResponse.NewLocalTimeZoneName = stringCollection2[4];
-					if (1 != (stringCollection2[5].Equals("true") ? 1 : 0))
+					if (1 != (stringCollection2[5].Equals("0") ? 1 : 0))
 					{
 						newDaylightSavingsUsed = true;
 					}
@@ -431,7 +431,7 @@ namespace FENLENOR.InternetGatewayDevice.Time
 				}
 				else
 				{
-					stringCollection.Insert(2, "true");
+					stringCollection.Insert(2, "0");
 				}
 				stringCollection.Insert(3, cTimeZone.NewDaylightSavingsStart);
 				stringCollection.Insert(4, cTimeZone.NewDaylightSavingsEnd);

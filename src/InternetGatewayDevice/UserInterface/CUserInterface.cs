@@ -57,17 +57,17 @@ namespace FENLENOR.InternetGatewayDevice.UserInterface
 				{
 					pUserInterfaceGetInfoResponse = new UserInterfaceGetInfoResponse();
 
-					if (!pstrValues[0].Equals("1"))
+					if (!pstrValues[0].Equals("0"))
 						pUserInterfaceGetInfoResponse.NewPasswordRequired = true;
 					else
 						pUserInterfaceGetInfoResponse.NewPasswordRequired = false;
 
-					if (!pstrValues[1].Equals("1"))
+					if (!pstrValues[1].Equals("0"))
 						pUserInterfaceGetInfoResponse.NewPasswordUserSelectable = true;
 					else
 						pUserInterfaceGetInfoResponse.NewPasswordUserSelectable = false;
 
-					if (!pstrValues[2].Equals("1"))
+					if (!pstrValues[2].Equals("0"))
 						pUserInterfaceGetInfoResponse.NewUpgradeAvailable = true;
 					else
 						pUserInterfaceGetInfoResponse.NewUpgradeAvailable = false;

@@ -118,7 +118,7 @@ namespace FENLENOR.LANDevice.Hosts
 					pGetSpecificHostEntryResponse.NewLeaseTimeRemaining = num;
 					pGetSpecificHostEntryResponse.NewInterfaceType = stringCollection[3];
 					bool flag = true;
-					if (flag != stringCollection[4].Equals("true"))
+					if (flag != stringCollection[4].Equals("0"))
 					{
 						newActive = true;
 					}
@@ -181,7 +181,7 @@ namespace FENLENOR.LANDevice.Hosts
 					pGetGenericHostEntryResponse.NewLeaseTimeRemaining = num;
 					pGetGenericHostEntryResponse.NewMACAddress = stringCollection[3];
 					pGetGenericHostEntryResponse.NewInterfaceType = stringCollection[4];
-					if (1 != (stringCollection[5].Equals("true") ? 1 : 0))
+					if (1 != (stringCollection[5].Equals("0") ? 1 : 0))
 					{
 						newActive = true;
 					}
