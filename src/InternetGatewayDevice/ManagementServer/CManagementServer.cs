@@ -1,0 +1,54 @@
+/*
+ * Service object for the router's ManagementServer service. It stores the service type and control URL
+ * that CRouterProxy.ServiceFactory2List hands over, together with the shared CHTTPSOAPWebProxy;
+ * it offers no actions of its own.
+ */
+using System;
+using System.Runtime.InteropServices;
+
+namespace FENLENOR.InternetGatewayDevice.ManagementServer
+{
+	public sealed class CManagementServer : CDeviceService
+	{
+		public CManagementServer([In] string pstrServiceType, [In] string pstrControlURL, [In] CHTTPSOAPWebProxy phttpsoapproxy) : base(phttpsoapproxy)
+		{
+			bool flag = false;
+			try
+			{
+				this.pstrServiceType = pstrServiceType;
+				this.pstrControlURL = pstrControlURL;
+				flag = true;
+			}
+			finally
+			{
+				if (!flag)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		private void ReleaseResources()
+		{
+		}
+
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					this.ReleaseResources();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}
