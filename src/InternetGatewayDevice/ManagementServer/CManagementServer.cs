@@ -27,28 +27,5 @@ namespace FENLENOR.InternetGatewayDevice.ManagementServer
 				}
 			}
 		}
-
-		private void ReleaseResources()
-		{
-		}
-
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-		{
-			if (disposing)
-			{
-				try
-				{
-					this.ReleaseResources();
-				}
-				finally
-				{
-					base.Dispose(true);
-				}
-			}
-			else
-			{
-				base.Dispose(false);
-			}
-		}
 	}
 }
