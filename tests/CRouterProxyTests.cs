@@ -109,7 +109,7 @@ namespace FENLENOR.Tests
 		[Fact]
 		public void GetCreateAllGetServices_BuildsOneObjectPerKnownTypeWithoutControlURL()
 		{
-			CRouterProxy pProxy = new CRouterProxy("", "127.0.0.1:1");
+			CRouterProxy pProxy = new CRouterProxy("", "");
 			m_proxy = pProxy;
 			System.Collections.ArrayList pList = pProxy.GetCreateAllGetServices();
 			Assert.Equal(21, pList.Count);
@@ -132,7 +132,7 @@ namespace FENLENOR.Tests
 		public void Https_CallsGoToTheSecurityPort()
 		{
 			Connect();
-			using (CRouterProxy pProxy = Connect(null, strPassword, "127.0.0.1:1"))
+			using (CRouterProxy pProxy = Connect(null, strPassword, new Uri(m_app.Urls.First()).Host + ":1"))
 			{
 				HostCount(Service<CHosts>(pProxy), OK.ACTIONRESULT_CLIENTEXCEPTION);
 				Assert.True(pProxy.SetSecurityOptions(true, HttpsPort.ToString()));
@@ -192,7 +192,7 @@ namespace FENLENOR.Tests
 		[Fact]
 		public void Dispose_ForwardersReturnFalse()
 		{
-			CRouterProxy pProxy = new CRouterProxy("", "127.0.0.1:1");
+			CRouterProxy pProxy = new CRouterProxy("", "");
 			pProxy.Dispose();
 			CRouterCertificate pCertificate = null;
 			Assert.False(pProxy.SetAuthenticationOptions(true, strPassword));
