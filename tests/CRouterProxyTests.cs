@@ -101,7 +101,7 @@ namespace FENLENOR.Tests
 				Assert.Contains("<serviceType>" + strType + "</serviceType>", strBlock);
 				Assert.DoesNotContain("<service>", strBlock);
 			}
-			// The first and the last service of the description each reach their own control URL.
+			// Two services that stand between others in the description each reach their own control URL.
 			Assert.Equal(2u, HostCount(Service<CHosts>(), OK.ACTIONRESULT_OK));
 			AssertOK(Service<CWANDSLLinkConfig>().SetDSLLinkType("IPoA"));
 		}

@@ -152,11 +152,13 @@ namespace FENLENOR.RouterStandIn
 				throw new CUPnPError(401, "Invalid Action");
 			}
 			string[] pNames = pActions[strAction].AsArray().Select(n => (string)n).ToArray();
-			if (strAction.StartsWith("Set") || strAction.EndsWith("HostEntry"))
+			bool bSet = strAction.StartsWith("Set");
+			bool bHostEntry = strAction.EndsWith("HostEntry");
+			if (bSet || bHostEntry)
 			{
 				foreach (string strName in pNames)
 				{
-					string strOld = strAction.StartsWith("Set") ? (string)pService["State"][strName] : "";
+					string strOld = bSet ? (string)pService["State"][strName] : "";
 					if (!pArgs.ContainsKey(strName) || ((strOld == "0" || strOld == "1") && pArgs[strName] != "0" && pArgs[strName] != "1"))
 					{
 						throw new CUPnPError(402, "Invalid Args");
@@ -164,7 +166,7 @@ namespace FENLENOR.RouterStandIn
 				}
 			}
 			JsonArray pHosts = m_pConfig["Hosts"].AsArray();
-			if (strAction == "GetSpecificHostEntry" || strAction == "GetGenericHostEntry")
+			if (bHostEntry)
 			{
 				JsonNode pHost;
 				if (strAction == "GetSpecificHostEntry")
@@ -190,7 +192,7 @@ namespace FENLENOR.RouterStandIn
 				}
 				return pHost.AsObject().Select(p => new KeyValuePair<string, string>(p.Key, (string)p.Value));
 			}
-			if (strAction.StartsWith("Set"))
+			if (bSet)
 			{
 				foreach (string strName in pNames)
 				{
