@@ -177,7 +177,7 @@ namespace FENLENOR
 								npos = (-1==nbeg) ? 0 : nbeg + strbegserviceMarker.Length;
 								npos2 = m_pstrServiceList.IndexOf(strbegserviceMarker,ss);
 								if (-1==npos2) npos2 = m_pstrServiceList.Length;
-								npos2-=1; // Substract the next character as the begin of servie-section
+								npos2-=1; // Substract the next character as the begin of servie-section, or the end of the text
 					}
 					{
 						// For example, with a marker at 50, the URN at 100 and the next marker
