@@ -316,57 +316,53 @@ namespace FENLENOR.InternetGatewayDevice.Time
 		/// </summary>
 		public CTOTR64ActionResult GetInfo([In] [Out] ref GetInfoResponse pGetInfoResponse)
 		{
-			StringCollection stringCollection;
-			StringCollection stringCollection2;
-			CTOTR64ActionResult cSELDEREN64ActionResult = null;
-			bool newDaylightSavingsUsed;
-			CTOTR64ActionResult cSELDEREN64ActionResult2;
+			StringCollection pOutNames;
+			StringCollection pOutValues;
+			CTOTR64ActionResult pCTOTR64ActionResult = null;
 			try
 			{
 				// The position of each name here is the index read back below; for example,
-				// "NewLocalTimeZone" at 3 is read from stringCollection2[3].
-				stringCollection = new StringCollection();
-				stringCollection.Insert(0, "NewNTPServer1");
-				stringCollection.Insert(1, "NewNTPServer2");
-				stringCollection.Insert(2, "NewCurrentLocalTime");
-				stringCollection.Insert(3, "NewLocalTimeZone");
-				stringCollection.Insert(4, "NewLocalTimeZoneName");
-				stringCollection.Insert(5, "NewDaylightSavingsUsed");
-				stringCollection.Insert(6, "NewDaylightSavingsStart");
-				stringCollection.Insert(7, "NewDaylightSavingsEnd");
-				stringCollection2 = new StringCollection();
-				cSELDEREN64ActionResult = this.httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "GetInfo", new StringCollection(), new StringCollection(), stringCollection, stringCollection2);
-				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == cSELDEREN64ActionResult.eResult)
+				// "NewLocalTimeZone" at 3 is read from pOutValues[3].
+				pOutNames = new StringCollection();
+				pOutNames.Insert(0, "NewNTPServer1");
+				pOutNames.Insert(1, "NewNTPServer2");
+				pOutNames.Insert(2, "NewCurrentLocalTime");
+				pOutNames.Insert(3, "NewLocalTimeZone");
+				pOutNames.Insert(4, "NewLocalTimeZoneName");
+				pOutNames.Insert(5, "NewDaylightSavingsUsed");
+				pOutNames.Insert(6, "NewDaylightSavingsStart");
+				pOutNames.Insert(7, "NewDaylightSavingsEnd");
+				pOutValues = new StringCollection();
+				pCTOTR64ActionResult = this.httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "GetInfo", new StringCollection(), new StringCollection(), pOutNames, pOutValues);
+				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == pCTOTR64ActionResult.eResult)
 				{
 					pGetInfoResponse = new GetInfoResponse();
-					pGetInfoResponse.NewNTPServer1 = stringCollection2[0];
-					pGetInfoResponse.NewNTPServer2 = stringCollection2[1];
-					pGetInfoResponse.NewCurrentLocalTime = stringCollection2[2];
-					pGetInfoResponse.NewLocalTimeZone = stringCollection2[3];
-					pGetInfoResponse.NewLocalTimeZoneName = stringCollection2[4];
-					if (1 != (stringCollection2[5].Equals("0") ? 1 : 0))
+					pGetInfoResponse.NewNTPServer1 = pOutValues[0];
+					pGetInfoResponse.NewNTPServer2 = pOutValues[1];
+					pGetInfoResponse.NewCurrentLocalTime = pOutValues[2];
+					pGetInfoResponse.NewLocalTimeZone = pOutValues[3];
+					pGetInfoResponse.NewLocalTimeZoneName = pOutValues[4];
+					if (!pOutValues[5].Equals("0"))
 					{
-						newDaylightSavingsUsed = true;
+						pGetInfoResponse.NewDaylightSavingsUsed = true;
 					}
 					else
 					{
-						newDaylightSavingsUsed = false;
+						pGetInfoResponse.NewDaylightSavingsUsed = false;
 					}
-					pGetInfoResponse.NewDaylightSavingsUsed = newDaylightSavingsUsed;
-					pGetInfoResponse.NewDaylightSavingsStart = stringCollection2[6];
-					pGetInfoResponse.NewDaylightSavingsEnd = stringCollection2[7];
+					pGetInfoResponse.NewDaylightSavingsStart = pOutValues[6];
+					pGetInfoResponse.NewDaylightSavingsEnd = pOutValues[7];
 				}
 			}
 			catch (Exception ex)
 			{
 				// A client-exception result replaces any result already received from the proxy,
 				// and its fault string carries the full exception text with stack trace.
-				cSELDEREN64ActionResult = new CTOTR64ActionResult();
-				cSELDEREN64ActionResult.eResult = CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_CLIENTEXCEPTION;
-				cSELDEREN64ActionResult.strSOAPFaultstring = ex.ToString();
+				pCTOTR64ActionResult = new CTOTR64ActionResult();
+				pCTOTR64ActionResult.eResult = CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_CLIENTEXCEPTION;
+				pCTOTR64ActionResult.strSOAPFaultstring = ex.ToString();
 			}
-			cSELDEREN64ActionResult2 = cSELDEREN64ActionResult;
-			return cSELDEREN64ActionResult2;
+			return pCTOTR64ActionResult;
 		}
 
 		/// <summary>
@@ -376,28 +372,26 @@ namespace FENLENOR.InternetGatewayDevice.Time
 		/// </summary>
 		public CTOTR64ActionResult SetNTPServers([In] string strNewNTPServer1, [In] string strNewNTPServer2)
 		{
-			CTOTR64ActionResult cSELDEREN64ActionResult = null;
-			StringCollection stringCollection;
-			StringCollection stringCollection2;
-			CTOTR64ActionResult cSELDEREN64ActionResult2;
+			CTOTR64ActionResult pCTOTR64ActionResult = null;
+			StringCollection pInValues;
+			StringCollection pInNames;
 			try
 			{
-				stringCollection2 = new StringCollection();
-				stringCollection2.Insert(0, "NewNTPServer1");
-				stringCollection2.Insert(1, "NewNTPServer2");
-				stringCollection = new StringCollection();
-				stringCollection.Insert(0, strNewNTPServer1);
-				stringCollection.Insert(1, strNewNTPServer2);
-				cSELDEREN64ActionResult = this.httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "SetNTPServers", stringCollection2, stringCollection, new StringCollection(), new StringCollection());
+				pInNames = new StringCollection();
+				pInNames.Insert(0, "NewNTPServer1");
+				pInNames.Insert(1, "NewNTPServer2");
+				pInValues = new StringCollection();
+				pInValues.Insert(0, strNewNTPServer1);
+				pInValues.Insert(1, strNewNTPServer2);
+				pCTOTR64ActionResult = this.httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "SetNTPServers", pInNames, pInValues, new StringCollection(), new StringCollection());
 			}
 			catch (Exception ex)
 			{
-				cSELDEREN64ActionResult = new CTOTR64ActionResult();
-				cSELDEREN64ActionResult.eResult = CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_CLIENTEXCEPTION;
-				cSELDEREN64ActionResult.strSOAPFaultstring = ex.ToString();
+				pCTOTR64ActionResult = new CTOTR64ActionResult();
+				pCTOTR64ActionResult.eResult = CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_CLIENTEXCEPTION;
+				pCTOTR64ActionResult.strSOAPFaultstring = ex.ToString();
 			}
-			cSELDEREN64ActionResult2 = cSELDEREN64ActionResult;
-			return cSELDEREN64ActionResult2;
+			return pCTOTR64ActionResult;
 		}
 
 		/// <summary>
@@ -407,46 +401,43 @@ namespace FENLENOR.InternetGatewayDevice.Time
 		/// </summary>
 		public CTOTR64ActionResult SetLocalTimeZone([In] CLocalTimeZone cTimeZone)
 		{
-			bool flag = true;
-			StringCollection stringCollection;
-			StringCollection stringCollection2;
-			CTOTR64ActionResult cSELDEREN64ActionResult = null;
-			CTOTR64ActionResult cSELDEREN64ActionResult2;
+			StringCollection pInValues;
+			StringCollection pInNames;
+			CTOTR64ActionResult pCTOTR64ActionResult = null;
 			try
 			{
 				// The names are inserted at ascending positions, which keeps them aligned with the
 				// values inserted below at the same indexes.
-				stringCollection2 = new StringCollection();
-				stringCollection2.Insert(0, "NewLocalTimeZone");
-				stringCollection2.Insert(1, "NewLocalTimeZoneName");
-				stringCollection2.Insert(2, "NewDaylightSavingsUsed");
-				stringCollection2.Insert(3, "NewDaylightSavingsStart");
-				stringCollection2.Insert(4, "NewDaylightSavingsEnd");
-				stringCollection = new StringCollection();
-				stringCollection.Insert(0, cTimeZone.NewLocalTimeZone);
-				stringCollection.Insert(1, cTimeZone.NewLocalTimeZoneName);
-				if (flag == cTimeZone.NewDaylightSavingsUsed)
+				pInNames = new StringCollection();
+				pInNames.Insert(0, "NewLocalTimeZone");
+				pInNames.Insert(1, "NewLocalTimeZoneName");
+				pInNames.Insert(2, "NewDaylightSavingsUsed");
+				pInNames.Insert(3, "NewDaylightSavingsStart");
+				pInNames.Insert(4, "NewDaylightSavingsEnd");
+				pInValues = new StringCollection();
+				pInValues.Insert(0, cTimeZone.NewLocalTimeZone);
+				pInValues.Insert(1, cTimeZone.NewLocalTimeZoneName);
+				if (cTimeZone.NewDaylightSavingsUsed)
 				{
-					stringCollection.Insert(2, "1");
+					pInValues.Insert(2, "1");
 				}
 				else
 				{
-					stringCollection.Insert(2, "0");
+					pInValues.Insert(2, "0");
 				}
-				stringCollection.Insert(3, cTimeZone.NewDaylightSavingsStart);
-				stringCollection.Insert(4, cTimeZone.NewDaylightSavingsEnd);
+				pInValues.Insert(3, cTimeZone.NewDaylightSavingsStart);
+				pInValues.Insert(4, cTimeZone.NewDaylightSavingsEnd);
 				// No outputs are requested, so only the returned result reports whether the router
 				// accepted the values.
-				cSELDEREN64ActionResult = this.httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "SetLocalTimeZone", stringCollection2, stringCollection, new StringCollection(), new StringCollection());
+				pCTOTR64ActionResult = this.httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "SetLocalTimeZone", pInNames, pInValues, new StringCollection(), new StringCollection());
 			}
 			catch (Exception ex)
 			{
-				cSELDEREN64ActionResult = new CTOTR64ActionResult();
-				cSELDEREN64ActionResult.eResult = CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_CLIENTEXCEPTION;
-				cSELDEREN64ActionResult.strSOAPFaultstring = ex.ToString();
+				pCTOTR64ActionResult = new CTOTR64ActionResult();
+				pCTOTR64ActionResult.eResult = CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_CLIENTEXCEPTION;
+				pCTOTR64ActionResult.strSOAPFaultstring = ex.ToString();
 			}
-			cSELDEREN64ActionResult2 = cSELDEREN64ActionResult;
-			return cSELDEREN64ActionResult2;
+			return pCTOTR64ActionResult;
 		}
 
 		/// <summary>

@@ -49,20 +49,19 @@ namespace FENLENOR.LANDevice.Hosts
 		/// </summary>
 		public CTOTR64ActionResult GetHostNumberOfEntries([In] [Out] ref GetHostNumberOfEntriesResponse pGetHostNumberOfEntriesResponse)
 		{
-			CTOTR64ActionResult cSELDEREN64ActionResult = null;
-			StringCollection stringCollection;
-			StringCollection stringCollection2;
-			CTOTR64ActionResult cSELDEREN64ActionResult2;
+			CTOTR64ActionResult pCTOTR64ActionResult = null;
+			StringCollection pOutNames;
+			StringCollection pOutValues;
 			try
 			{
-				stringCollection = new StringCollection();
-				stringCollection.Insert(0, "NewHostNumberOfEntries");
-				stringCollection2 = new StringCollection();
-				cSELDEREN64ActionResult = this.httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "GetHostNumberOfEntries", new StringCollection(), new StringCollection(), stringCollection, stringCollection2);
-				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == cSELDEREN64ActionResult.eResult)
+				pOutNames = new StringCollection();
+				pOutNames.Insert(0, "NewHostNumberOfEntries");
+				pOutValues = new StringCollection();
+				pCTOTR64ActionResult = this.httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "GetHostNumberOfEntries", new StringCollection(), new StringCollection(), pOutNames, pOutValues);
+				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == pCTOTR64ActionResult.eResult)
 				{
 					pGetHostNumberOfEntriesResponse = new GetHostNumberOfEntriesResponse();
-					pGetHostNumberOfEntriesResponse.NewHostNumberOfEntries = Convert.ToUInt16(stringCollection2[0]);
+					pGetHostNumberOfEntriesResponse.NewHostNumberOfEntries = Convert.ToUInt16(pOutValues[0]);
 				}
 			}
 			catch (Exception ex)
@@ -70,12 +69,11 @@ namespace FENLENOR.LANDevice.Hosts
 				// Every failure lands here, including a null result from the proxy (which throws
 				// on reading eResult) or a parse error. The result is replaced, and its fault
 				// string holds the full exception text, stack trace included.
-				cSELDEREN64ActionResult = new CTOTR64ActionResult();
-				cSELDEREN64ActionResult.eResult = CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_CLIENTEXCEPTION;
-				cSELDEREN64ActionResult.strSOAPFaultstring = ex.ToString();
+				pCTOTR64ActionResult = new CTOTR64ActionResult();
+				pCTOTR64ActionResult.eResult = CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_CLIENTEXCEPTION;
+				pCTOTR64ActionResult.strSOAPFaultstring = ex.ToString();
 			}
-			cSELDEREN64ActionResult2 = cSELDEREN64ActionResult;
-			return cSELDEREN64ActionResult2;
+			return pCTOTR64ActionResult;
 		}
 
 		/// <summary>
@@ -85,59 +83,53 @@ namespace FENLENOR.LANDevice.Hosts
 		/// </summary>
 		public CTOTR64ActionResult GetSpecificHostEntry([In] string strNewMACAddress, [In] [Out] ref GetSpecificHostEntryResponse pGetSpecificHostEntryResponse)
 		{
-			StringCollection stringCollection;
-			StringCollection stringCollection2;
-			CTOTR64ActionResult cSELDEREN64ActionResult = null;
-			bool newActive;
-			StringCollection stringCollection3;
-			StringCollection stringCollection4;
-			CTOTR64ActionResult cSELDEREN64ActionResult2;
+			StringCollection pOutValues;
+			StringCollection pOutNames;
+			CTOTR64ActionResult pCTOTR64ActionResult = null;
+			StringCollection pInValues;
+			StringCollection pInNames;
 			try
 			{
-				stringCollection4 = new StringCollection();
-				stringCollection4.Insert(0, "NewMACAddress");
-				stringCollection3 = new StringCollection();
-				stringCollection3.Insert(0, strNewMACAddress);
-				stringCollection2 = new StringCollection();
-				stringCollection2.Insert(0, "NewIPAddress");
-				stringCollection2.Insert(1, "NewAddressSource");
-				stringCollection2.Insert(2, "NewLeaseTimeRemaining");
-				stringCollection2.Insert(3, "NewInterfaceType");
-				stringCollection2.Insert(4, "NewActive");
-				stringCollection2.Insert(5, "NewHostName");
-				stringCollection = new StringCollection();
-				cSELDEREN64ActionResult = this.httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "GetSpecificHostEntry", stringCollection4, stringCollection3, stringCollection2, stringCollection);
-				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == cSELDEREN64ActionResult.eResult)
+				pInNames = new StringCollection();
+				pInNames.Insert(0, "NewMACAddress");
+				pInValues = new StringCollection();
+				pInValues.Insert(0, strNewMACAddress);
+				pOutNames = new StringCollection();
+				pOutNames.Insert(0, "NewIPAddress");
+				pOutNames.Insert(1, "NewAddressSource");
+				pOutNames.Insert(2, "NewLeaseTimeRemaining");
+				pOutNames.Insert(3, "NewInterfaceType");
+				pOutNames.Insert(4, "NewActive");
+				pOutNames.Insert(5, "NewHostName");
+				pOutValues = new StringCollection();
+				pCTOTR64ActionResult = this.httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "GetSpecificHostEntry", pInNames, pInValues, pOutNames, pOutValues);
+				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == pCTOTR64ActionResult.eResult)
 				{
 					pGetSpecificHostEntryResponse = new GetSpecificHostEntryResponse();
-					pGetSpecificHostEntryResponse.NewIPAddress = stringCollection[0];
-					pGetSpecificHostEntryResponse.NewAddressSource = stringCollection[1];
+					pGetSpecificHostEntryResponse.NewIPAddress = pOutValues[0];
+					pGetSpecificHostEntryResponse.NewAddressSource = pOutValues[1];
 					// Convert.ToUInt32 throws on negative or non-numeric lease values, which ends
 					// in a client-exception result; a null value converts to 0.
-					uint num = Convert.ToUInt32(stringCollection[2]);
-					pGetSpecificHostEntryResponse.NewLeaseTimeRemaining = num;
-					pGetSpecificHostEntryResponse.NewInterfaceType = stringCollection[3];
-					bool flag = true;
-					if (flag != stringCollection[4].Equals("0"))
+					pGetSpecificHostEntryResponse.NewLeaseTimeRemaining = Convert.ToUInt32(pOutValues[2]);
+					pGetSpecificHostEntryResponse.NewInterfaceType = pOutValues[3];
+					if (!pOutValues[4].Equals("0"))
 					{
-						newActive = true;
+						pGetSpecificHostEntryResponse.NewActive = true;
 					}
 					else
 					{
-						newActive = false;
+						pGetSpecificHostEntryResponse.NewActive = false;
 					}
-					pGetSpecificHostEntryResponse.NewActive = newActive;
-					pGetSpecificHostEntryResponse.NewHostName = stringCollection[5];
+					pGetSpecificHostEntryResponse.NewHostName = pOutValues[5];
 				}
 			}
 			catch (Exception ex)
 			{
-				cSELDEREN64ActionResult = new CTOTR64ActionResult();
-				cSELDEREN64ActionResult.eResult = CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_CLIENTEXCEPTION;
-				cSELDEREN64ActionResult.strSOAPFaultstring = ex.ToString();
+				pCTOTR64ActionResult = new CTOTR64ActionResult();
+				pCTOTR64ActionResult.eResult = CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_CLIENTEXCEPTION;
+				pCTOTR64ActionResult.strSOAPFaultstring = ex.ToString();
 			}
-			cSELDEREN64ActionResult2 = cSELDEREN64ActionResult;
-			return cSELDEREN64ActionResult2;
+			return pCTOTR64ActionResult;
 		}
 
 		/// <summary>
@@ -147,60 +139,55 @@ namespace FENLENOR.LANDevice.Hosts
 		/// </summary>
 		public CTOTR64ActionResult GetGenericHostEntry([In] uint iNewIndex, [In] [Out] ref GetGenericHostEntryResponse pGetGenericHostEntryResponse)
 		{
-			StringCollection stringCollection;
-			StringCollection stringCollection2;
-			CTOTR64ActionResult cSELDEREN64ActionResult = null;
-			bool newActive;
-			StringCollection stringCollection3;
-			StringCollection stringCollection4;
-			CTOTR64ActionResult cSELDEREN64ActionResult2;
+			StringCollection pOutValues;
+			StringCollection pOutNames;
+			CTOTR64ActionResult pCTOTR64ActionResult = null;
+			StringCollection pInValues;
+			StringCollection pInNames;
 			try
 			{
-				stringCollection4 = new StringCollection();
-				stringCollection4.Insert(0, "NewIndex");
-				stringCollection3 = new StringCollection();
-				stringCollection3.Insert(0, Convert.ToString(iNewIndex));
-				stringCollection2 = new StringCollection();
-				stringCollection2.Insert(0, "NewIPAddress");
-				stringCollection2.Insert(1, "NewAddressSource");
-				stringCollection2.Insert(2, "NewLeaseTimeRemaining");
-				stringCollection2.Insert(3, "NewMACAddress");
-				stringCollection2.Insert(4, "NewInterfaceType");
-				stringCollection2.Insert(5, "NewActive");
-				stringCollection2.Insert(6, "NewHostName");
-				stringCollection = new StringCollection();
-				cSELDEREN64ActionResult = this.httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "GetGenericHostEntry", stringCollection4, stringCollection3, stringCollection2, stringCollection);
-				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == cSELDEREN64ActionResult.eResult)
+				pInNames = new StringCollection();
+				pInNames.Insert(0, "NewIndex");
+				pInValues = new StringCollection();
+				pInValues.Insert(0, Convert.ToString(iNewIndex));
+				pOutNames = new StringCollection();
+				pOutNames.Insert(0, "NewIPAddress");
+				pOutNames.Insert(1, "NewAddressSource");
+				pOutNames.Insert(2, "NewLeaseTimeRemaining");
+				pOutNames.Insert(3, "NewMACAddress");
+				pOutNames.Insert(4, "NewInterfaceType");
+				pOutNames.Insert(5, "NewActive");
+				pOutNames.Insert(6, "NewHostName");
+				pOutValues = new StringCollection();
+				pCTOTR64ActionResult = this.httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "GetGenericHostEntry", pInNames, pInValues, pOutNames, pOutValues);
+				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == pCTOTR64ActionResult.eResult)
 				{
 					pGetGenericHostEntryResponse = new GetGenericHostEntryResponse();
-					pGetGenericHostEntryResponse.NewIPAddress = stringCollection[0];
-					pGetGenericHostEntryResponse.NewAddressSource = stringCollection[1];
+					pGetGenericHostEntryResponse.NewIPAddress = pOutValues[0];
+					pGetGenericHostEntryResponse.NewAddressSource = pOutValues[1];
 					// The lease time is parsed as a signed Int32, so a value above 2147483647
 					// throws OverflowException and becomes a client-exception result.
-					int num = Convert.ToInt32(stringCollection[2]);
-					pGetGenericHostEntryResponse.NewLeaseTimeRemaining = num;
-					pGetGenericHostEntryResponse.NewMACAddress = stringCollection[3];
-					pGetGenericHostEntryResponse.NewInterfaceType = stringCollection[4];
-					if (1 != (stringCollection[5].Equals("0") ? 1 : 0))
+					pGetGenericHostEntryResponse.NewLeaseTimeRemaining = Convert.ToInt32(pOutValues[2]);
+					pGetGenericHostEntryResponse.NewMACAddress = pOutValues[3];
+					pGetGenericHostEntryResponse.NewInterfaceType = pOutValues[4];
+					if (!pOutValues[5].Equals("0"))
 					{
-						newActive = true;
+						pGetGenericHostEntryResponse.NewActive = true;
 					}
 					else
 					{
-						newActive = false;
+						pGetGenericHostEntryResponse.NewActive = false;
 					}
-					pGetGenericHostEntryResponse.NewActive = newActive;
-					pGetGenericHostEntryResponse.NewHostName = stringCollection[6];
+					pGetGenericHostEntryResponse.NewHostName = pOutValues[6];
 				}
 			}
 			catch (Exception ex)
 			{
-				cSELDEREN64ActionResult = new CTOTR64ActionResult();
-				cSELDEREN64ActionResult.eResult = CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_CLIENTEXCEPTION;
-				cSELDEREN64ActionResult.strSOAPFaultstring = ex.ToString();
+				pCTOTR64ActionResult = new CTOTR64ActionResult();
+				pCTOTR64ActionResult.eResult = CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_CLIENTEXCEPTION;
+				pCTOTR64ActionResult.strSOAPFaultstring = ex.ToString();
 			}
-			cSELDEREN64ActionResult2 = cSELDEREN64ActionResult;
-			return cSELDEREN64ActionResult2;
+			return pCTOTR64ActionResult;
 		}
 
 		/// <summary>
