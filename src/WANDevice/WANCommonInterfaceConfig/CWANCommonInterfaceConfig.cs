@@ -56,13 +56,13 @@ namespace FENLENOR.WANDevice.WANCommonInterfaceConfig
                 // type, 1 and 2 as the upstream and downstream bit rates, and 3 as the physical
                 // link status. Reordering these inserts without changing the reads below would put
                 // values into the wrong fields.
-                StringCollection scargstrReturnArgumentValue = new StringCollection();
-                scargstrReturnArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0001);
-                scargstrReturnArgumentValue.Insert(1, FENLENOR.Resources.StringResources.VariableType_StringCollection_0002);
-                scargstrReturnArgumentValue.Insert(2, FENLENOR.Resources.StringResources.VariableType_StringCollection_0003);
-                scargstrReturnArgumentValue.Insert(3, FENLENOR.Resources.StringResources.VariableType_StringCollection_0004);
+                StringCollection scargstrArgumentName = new StringCollection();
+                scargstrArgumentName.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0001);
+                scargstrArgumentName.Insert(1, FENLENOR.Resources.StringResources.VariableType_StringCollection_0002);
+                scargstrArgumentName.Insert(2, FENLENOR.Resources.StringResources.VariableType_StringCollection_0003);
+                scargstrArgumentName.Insert(3, FENLENOR.Resources.StringResources.VariableType_StringCollection_0004);
 
-                StringCollection scargstrInputArgumentValue = new StringCollection();
+                StringCollection scargstrArgumentValue = new StringCollection();
                 // Query actions pass empty collections in the fourth and fifth positions, and the
                 // names plus an empty output collection in the last two. The setters in this class
                 // use the opposite layout.
@@ -72,8 +72,8 @@ namespace FENLENOR.WANDevice.WANCommonInterfaceConfig
                     FENLENOR.Resources.StringResources.VariableType_StringCollection_0005,
                     new StringCollection(),
                     new StringCollection(),
-                    scargstrReturnArgumentValue,
-                    scargstrInputArgumentValue);
+                    scargstrArgumentName,
+                    scargstrArgumentValue);
 
                 // On any result other than OK, the ref argument is left as the caller passed it,
                 // so callers must check eResult before using it.
@@ -84,13 +84,13 @@ namespace FENLENOR.WANDevice.WANCommonInterfaceConfig
                     // with a response holding only the fields set so far. Example: a non-numeric
                     // upstream value leaves only NewWANAccessType set.
                     pGetCommonLinkPropertiesResponse = new GetCommonLinkPropertiesResponse();
-                    pGetCommonLinkPropertiesResponse.NewWANAccessType = scargstrInputArgumentValue[0];
+                    pGetCommonLinkPropertiesResponse.NewWANAccessType = scargstrArgumentValue[0];
                     // Convert.ToUInt32 accepts 0 to 4294967295. A negative or larger value throws
                     // OverflowException, and non-numeric text throws FormatException; both end in
                     // the catch below.
-                    pGetCommonLinkPropertiesResponse.NewLayer1UpstreamMaxBitRate = System.Convert.ToUInt32(scargstrInputArgumentValue[1]);
-                    pGetCommonLinkPropertiesResponse.NewLayer1DownstreamMaxBitRate = System.Convert.ToUInt32(scargstrInputArgumentValue[2]);
-                    pGetCommonLinkPropertiesResponse.NewPhysicalLinkStatus = scargstrInputArgumentValue[3];
+                    pGetCommonLinkPropertiesResponse.NewLayer1UpstreamMaxBitRate = System.Convert.ToUInt32(scargstrArgumentValue[1]);
+                    pGetCommonLinkPropertiesResponse.NewLayer1DownstreamMaxBitRate = System.Convert.ToUInt32(scargstrArgumentValue[2]);
+                    pGetCommonLinkPropertiesResponse.NewPhysicalLinkStatus = scargstrArgumentValue[3];
                 }
             }
             catch (Exception ex)
@@ -114,18 +114,18 @@ namespace FENLENOR.WANDevice.WANCommonInterfaceConfig
 
             try
             {
-                StringCollection scargstrReturnArgumentValue = new StringCollection();
-                scargstrReturnArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0006);
+                StringCollection scargstrArgumentName = new StringCollection();
+                scargstrArgumentName.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0006);
 
-                StringCollection scargstrInputArgumentValue = new StringCollection();
+                StringCollection scargstrArgumentValue = new StringCollection();
                 objCTOTR64ActionResult = httpsoapproxy.InvokeSOAPMessage(
                     pstrControlURL,
                     pstrServiceType,
                     FENLENOR.Resources.StringResources.VariableType_StringCollection_0007,
                     new StringCollection(),
                     new StringCollection(),
-                    scargstrReturnArgumentValue,
-                    scargstrInputArgumentValue);
+                    scargstrArgumentName,
+                    scargstrArgumentValue);
 
                 if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == objCTOTR64ActionResult.eResult)
 				{
@@ -139,7 +139,7 @@ namespace FENLENOR.WANDevice.WANCommonInterfaceConfig
 					// cast in the default unchecked context stores 4294967291.
 					try
 					{
-						pGetTotalBytesSentResponse.NewTotalBytesSent = System.Convert.ToUInt32(scargstrInputArgumentValue[0]);
+						pGetTotalBytesSentResponse.NewTotalBytesSent = System.Convert.ToUInt32(scargstrArgumentValue[0]);
 					}
 					catch (System.OverflowException objException)
 					{
@@ -147,7 +147,7 @@ namespace FENLENOR.WANDevice.WANCommonInterfaceConfig
 						// ToInt32 throws OverflowException from inside this handler, and the outer
 						// catch turns it into CLIENTEXCEPTION. A FormatException is not caught
 						// here and goes straight to the outer catch.
-						int iValue = System.Convert.ToInt32(scargstrInputArgumentValue[0]);
+						int iValue = System.Convert.ToInt32(scargstrArgumentValue[0]);
 						pGetTotalBytesSentResponse.NewTotalBytesSent = (uint)iValue;						
 					}
 				}
@@ -171,18 +171,18 @@ namespace FENLENOR.WANDevice.WANCommonInterfaceConfig
 
             try
             {
-                StringCollection scargstrReturnArgumentValue = new StringCollection();
-                scargstrReturnArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0008);
+                StringCollection scargstrArgumentName = new StringCollection();
+                scargstrArgumentName.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0008);
 
-                StringCollection scargstrInputArgumentValue = new StringCollection();
+                StringCollection scargstrArgumentValue = new StringCollection();
                 objCTOTR64ActionResult = httpsoapproxy.InvokeSOAPMessage(
                     pstrControlURL,
                     pstrServiceType,
                     FENLENOR.Resources.StringResources.VariableType_StringCollection_0009,
                     new StringCollection(),
                     new StringCollection(),
-                    scargstrReturnArgumentValue,
-                    scargstrInputArgumentValue);
+                    scargstrArgumentName,
+                    scargstrArgumentValue);
 
                 if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == objCTOTR64ActionResult.eResult)
                 {
@@ -192,11 +192,11 @@ namespace FENLENOR.WANDevice.WANCommonInterfaceConfig
 					// "-1" is stored as 4294967295.
 					try
 					{
-						pGetTotalBytesReceived.NewTotalBytesreceived = System.Convert.ToUInt32(scargstrInputArgumentValue[0]);
+						pGetTotalBytesReceived.NewTotalBytesreceived = System.Convert.ToUInt32(scargstrArgumentValue[0]);
 					}
 					catch (System.OverflowException objException)
 					{
-						int iValue = System.Convert.ToInt32(scargstrInputArgumentValue[0]);
+						int iValue = System.Convert.ToInt32(scargstrArgumentValue[0]);
 						pGetTotalBytesReceived.NewTotalBytesreceived = (uint)iValue;						
 					}
                 }
@@ -220,18 +220,18 @@ namespace FENLENOR.WANDevice.WANCommonInterfaceConfig
 
             try
             {
-                StringCollection scargstrReturnArgumentValue = new StringCollection();
-                scargstrReturnArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0010);
+                StringCollection scargstrArgumentName = new StringCollection();
+                scargstrArgumentName.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0010);
 
-                StringCollection scargstrInputArgumentValue = new StringCollection();
+                StringCollection scargstrArgumentValue = new StringCollection();
                 objCTOTR64ActionResult = httpsoapproxy.InvokeSOAPMessage(
                     pstrControlURL,
                     pstrServiceType,
                     FENLENOR.Resources.StringResources.VariableType_StringCollection_0011,
                     new StringCollection(),
                     new StringCollection(),
-                    scargstrReturnArgumentValue,
-                    scargstrInputArgumentValue);
+                    scargstrArgumentName,
+                    scargstrArgumentValue);
 
                 if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == objCTOTR64ActionResult.eResult)
                 {
@@ -240,7 +240,7 @@ namespace FENLENOR.WANDevice.WANCommonInterfaceConfig
                     // or any value above 4294967295, throws OverflowException, and the method
                     // returns CLIENTEXCEPTION with the new response already assigned to the ref
                     // argument.
-                    pGetTotalPacketsSentResponse.NewTotalPacketsSent = System.Convert.ToUInt32(scargstrInputArgumentValue[0]);
+                    pGetTotalPacketsSentResponse.NewTotalPacketsSent = System.Convert.ToUInt32(scargstrArgumentValue[0]);
                 }
             }
             catch (Exception ex)
@@ -262,25 +262,25 @@ namespace FENLENOR.WANDevice.WANCommonInterfaceConfig
 
             try
             {
-                StringCollection scargstrReturnArgumentValue = new StringCollection();
-                scargstrReturnArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0012);
+                StringCollection scargstrArgumentName = new StringCollection();
+                scargstrArgumentName.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0012);
 
-                StringCollection scargstrInputArgumentValue = new StringCollection();
+                StringCollection scargstrArgumentValue = new StringCollection();
                 objCTOTR64ActionResult = httpsoapproxy.InvokeSOAPMessage(
                     pstrControlURL,
                     pstrServiceType,
                     FENLENOR.Resources.StringResources.VariableType_StringCollection_0013,
                     new StringCollection(),
                     new StringCollection(),
-                    scargstrReturnArgumentValue,
-                    scargstrInputArgumentValue);
+                    scargstrArgumentName,
+                    scargstrArgumentValue);
 
                 if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == objCTOTR64ActionResult.eResult)
                 {
                     pGetTotalPacketsReceivedResponse = new GetTotalPacketsReceivedResponse();
                     // Same parsing as GetTotalPacketsSent: any value outside the unsigned 32-bit
                     // range ends in CLIENTEXCEPTION.
-                    pGetTotalPacketsReceivedResponse.NewTotalPacketsReceived = System.Convert.ToUInt32(scargstrInputArgumentValue[0]);
+                    pGetTotalPacketsReceivedResponse.NewTotalPacketsReceived = System.Convert.ToUInt32(scargstrArgumentValue[0]);
                 }
             }
             catch (Exception ex)
@@ -298,28 +298,27 @@ namespace FENLENOR.WANDevice.WANCommonInterfaceConfig
         // Description: This function is used to enable Internet service for WANConnectionDevice on WANCommonInterface.
         public CTOTR64ActionResult SetEnabledForInternet(/* [In] */ bool NewEnabledForInternet)
         {
-			const bool bTRUE = true;  // argument type = "boolean"
             CTOTR64ActionResult objCTOTR64ActionResult = null;
 
             try
             {
-                StringCollection scargstrReturnArgumentValue = new StringCollection();
+                StringCollection scargstrArgumentName = new StringCollection();
                 // GetEnabledForInternet uses the same argument-name resource, so both actions
                 // refer to the argument by one name, and changing that resource affects both.
-                scargstrReturnArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0014);
+                scargstrArgumentName.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0014);
 
-                StringCollection scargstrInputArgumentValue = new StringCollection();
+                StringCollection scargstrArgumentValue = new StringCollection();
 
                 // True sends resource 0015 and false sends resource 0016. GetEnabledForInternet
                 // reads only an exact match of 0016 as false, so these two resources must stay
                 // consistent with each other.
-                if (bTRUE == NewEnabledForInternet)
+                if (NewEnabledForInternet)
                 {
-                    scargstrInputArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0015);
+                    scargstrArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0015);
                 }
                 else
                 {
-                    scargstrInputArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0016);
+                    scargstrArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0016);
                 }
 
                 // Setter layout: the name and value collections go in the fourth and fifth
@@ -329,8 +328,8 @@ namespace FENLENOR.WANDevice.WANCommonInterfaceConfig
                     pstrControlURL,
                     pstrServiceType,
                     FENLENOR.Resources.StringResources.VariableType_StringCollection_0017,
-                    scargstrReturnArgumentValue,
-                    scargstrInputArgumentValue,
+                    scargstrArgumentName,
+                    scargstrArgumentValue,
                     new StringCollection(),
                     new StringCollection());
             }
@@ -353,29 +352,28 @@ namespace FENLENOR.WANDevice.WANCommonInterfaceConfig
 
             try
             {
-                StringCollection scargstrReturnArgumentValue = new StringCollection();
-                scargstrReturnArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0014);
+                StringCollection scargstrArgumentName = new StringCollection();
+                scargstrArgumentName.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0014);
 
-                StringCollection scargstrInputArgumentValue = new StringCollection();
+                StringCollection scargstrArgumentValue = new StringCollection();
                 objCTOTR64ActionResult = httpsoapproxy.InvokeSOAPMessage(
                     pstrControlURL,
                     pstrServiceType,
                     FENLENOR.Resources.StringResources.VariableType_StringCollection_0018,
                     new StringCollection(),
                     new StringCollection(),
-                    scargstrReturnArgumentValue,
-                    scargstrInputArgumentValue);
+                    scargstrArgumentName,
+                    scargstrArgumentValue);
 
                 if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == objCTOTR64ActionResult.eResult)
                 {
                     pGetEnabledForInternetResponse = new GetEnabledForInternetResponse();
 
-                    // Comparing the ternary with 1 is just the Equals result. String.Equals is an
-                    // exact, case-sensitive ordinal comparison, so any reply other than the exact
-                    // text of 0016, even one differing only in case or spacing, is read as true. A
-                    // reply with no value at index 0 makes the indexer throw, which ends in
-                    // CLIENTEXCEPTION.
-                    if (1 == (scargstrInputArgumentValue[0].Equals(FENLENOR.Resources.StringResources.VariableType_StringCollection_0016) ? 1 : 0))
+                    // String.Equals is an exact, case-sensitive ordinal comparison, so any reply
+                    // other than the exact text of 0016, even one differing only in case or
+                    // spacing, is read as true. A reply with no value at index 0 makes the indexer
+                    // throw, which ends in CLIENTEXCEPTION.
+                    if (scargstrArgumentValue[0].Equals(FENLENOR.Resources.StringResources.VariableType_StringCollection_0016))
                     {
                         pGetEnabledForInternetResponse.NewEnabledForInternet = false;
                     }

@@ -49,27 +49,26 @@ namespace FENLENOR.WANDevice.WANConnectionDevice.WANDSLLinkConfig
 		//              Information: NewEnable
 		public CTOTR64ActionResult SetEnable(/* [In] */ bool bNewEnable)
 		{
-			const bool bTRUE = true;  // argument type = "boolean"
 			CTOTR64ActionResult objCTOTR64ActionResult = null;
 	
 			try
 			{
-				StringCollection scargstrReturnArgumentValue = new StringCollection();
+				StringCollection scargstrArgumentName = new StringCollection();
 				// This argument name is the same resource that GetInfo uses for its first reply
 				// value.
-				scargstrReturnArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0019);
+				scargstrArgumentName.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0019);
 	
-				StringCollection scargstrInputArgumentValue = new StringCollection();
+				StringCollection scargstrArgumentValue = new StringCollection();
 
 				// True sends resource 0015 and false sends 0016, the same pair
 				// SetEnabledForInternet uses. GetInfo reads only an exact 0016 back as false.
-				if (bTRUE == bNewEnable)
+				if (bNewEnable)
 				{
-					scargstrInputArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0015);
+					scargstrArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0015);
 				}
 				else 
 				{
-					scargstrInputArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0016);
+					scargstrArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0016);
 				}
 
 				// Setter layout: the names and values go in the fourth and fifth positions with
@@ -79,8 +78,8 @@ namespace FENLENOR.WANDevice.WANConnectionDevice.WANDSLLinkConfig
 					pstrControlURL,
 					pstrServiceType, 
 					FENLENOR.Resources.StringResources.VariableType_StringCollection_0020,
-					scargstrReturnArgumentValue,
-					scargstrInputArgumentValue,
+					scargstrArgumentName,
+					scargstrArgumentValue,
 					new StringCollection(),
 					new StringCollection());
 			}
@@ -107,29 +106,27 @@ namespace FENLENOR.WANDevice.WANConnectionDevice.WANDSLLinkConfig
 				// are shared with SetEnable, SetDSLLinkType, GetDSLLinkInfo, GetAutoConfig and
 				// GetDestinationAddress, so changing one of these resources changes several
 				// actions.
-				StringCollection scargstrReturnArgumentValue = new StringCollection();
-				scargstrReturnArgumentValue.Insert( 0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0019 );
-				scargstrReturnArgumentValue.Insert( 1, FENLENOR.Resources.StringResources.VariableType_StringCollection_0021 );
-				scargstrReturnArgumentValue.Insert( 2, FENLENOR.Resources.StringResources.VariableType_StringCollection_0022 );
-				scargstrReturnArgumentValue.Insert( 3, FENLENOR.Resources.StringResources.VariableType_StringCollection_0023 );
-				scargstrReturnArgumentValue.Insert( 4, FENLENOR.Resources.StringResources.VariableType_StringCollection_0024 );
+				StringCollection scargstrArgumentName = new StringCollection();
+				scargstrArgumentName.Insert( 0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0019 );
+				scargstrArgumentName.Insert( 1, FENLENOR.Resources.StringResources.VariableType_StringCollection_0021 );
+				scargstrArgumentName.Insert( 2, FENLENOR.Resources.StringResources.VariableType_StringCollection_0022 );
+				scargstrArgumentName.Insert( 3, FENLENOR.Resources.StringResources.VariableType_StringCollection_0023 );
+				scargstrArgumentName.Insert( 4, FENLENOR.Resources.StringResources.VariableType_StringCollection_0024 );
 
-				StringCollection scargstrInputArgumentValue = new StringCollection();
+				StringCollection scargstrArgumentValue = new StringCollection();
 				objCTOTR64ActionResult = httpsoapproxy.InvokeSOAPMessage(
 					pstrControlURL,
 					pstrServiceType,
                     FENLENOR.Resources.StringResources.VariableType_StringCollection_0034,
 					new StringCollection(),
 					new StringCollection(),
-					scargstrReturnArgumentValue,
-					scargstrInputArgumentValue);
+					scargstrArgumentName,
+					scargstrArgumentValue);
 
 				// On a non-OK result the caller's CInfo reference is left untouched, whether it is
 				// null or an earlier instance.
 				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == objCTOTR64ActionResult.eResult)
 				{
-					const bool bTRUE = true;  // argument type = "boolean"
-                    
 					// A new CInfo replaces the caller's reference before any value is read. If a
 					// later index is missing, the indexer throws, the result becomes
 					// CLIENTEXCEPTION, and the caller holds a partly filled CInfo. Example: a
@@ -137,10 +134,9 @@ namespace FENLENOR.WANDevice.WANConnectionDevice.WANDSLLinkConfig
 					// reading index 3 throws.
 					cinfoWANDSLLinkConfig = new CInfo();
 
-                    // Comparing the Equals result with the true constant is the same as testing it
-                    // directly. Only the exact, case-sensitive text of resource 0016 gives false,
-                    // and any other reply gives true.
-                    if (bTRUE == scargstrInputArgumentValue[0].Equals(FENLENOR.Resources.StringResources.VariableType_StringCollection_0016))
+                    // Only the exact, case-sensitive text of resource 0016 gives false, and any
+                    // other reply gives true.
+                    if (scargstrArgumentValue[0].Equals(FENLENOR.Resources.StringResources.VariableType_StringCollection_0016))
 					{
 						cinfoWANDSLLinkConfig.NewEnable = false;
 					}
@@ -149,12 +145,11 @@ namespace FENLENOR.WANDevice.WANConnectionDevice.WANDSLLinkConfig
 						cinfoWANDSLLinkConfig.NewEnable = true;
 					}
 
-					cinfoWANDSLLinkConfig.NewLinkType = scargstrInputArgumentValue[1];
-					cinfoWANDSLLinkConfig.NewLinkStatus = scargstrInputArgumentValue[2];
+					cinfoWANDSLLinkConfig.NewLinkType = scargstrArgumentValue[1];
+					cinfoWANDSLLinkConfig.NewLinkStatus = scargstrArgumentValue[2];
 
-                    // The same mapping applies to the auto-configuration flag at index 3, written
-                    // in the ternary-to-integer form. Both tests give the same result.
-                    if (1 == (scargstrInputArgumentValue[3].Equals(FENLENOR.Resources.StringResources.VariableType_StringCollection_0016) ? 1 : 0))
+                    // The same mapping applies to the auto-configuration flag at index 3.
+                    if (scargstrArgumentValue[3].Equals(FENLENOR.Resources.StringResources.VariableType_StringCollection_0016))
 					{
 						cinfoWANDSLLinkConfig.NewAutoConfig = false;
 					}
@@ -163,7 +158,7 @@ namespace FENLENOR.WANDevice.WANConnectionDevice.WANDSLLinkConfig
 						cinfoWANDSLLinkConfig.NewAutoConfig = true;
 					}
 
-					cinfoWANDSLLinkConfig.NewDestinationAddress = scargstrInputArgumentValue[4];
+					cinfoWANDSLLinkConfig.NewDestinationAddress = scargstrArgumentValue[4];
 				}
 			}
 			catch (Exception ex)
@@ -184,20 +179,20 @@ namespace FENLENOR.WANDevice.WANConnectionDevice.WANDSLLinkConfig
 	
 			try
 			{
-				StringCollection scargstrReturnArgumentValue = new StringCollection();
-                scargstrReturnArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0021);
+				StringCollection scargstrArgumentName = new StringCollection();
+                scargstrArgumentName.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0021);
 	
-				StringCollection scargstrInputArgumentValue = new StringCollection();
+				StringCollection scargstrArgumentValue = new StringCollection();
 				// The link type string is sent unchanged, with no check here against the values
 				// the device accepts. A null argument is added to the collection as null.
-				scargstrInputArgumentValue.Insert(0, strNewDSLLinkType);
+				scargstrArgumentValue.Insert(0, strNewDSLLinkType);
 
 				objCTOTR64ActionResult = httpsoapproxy.InvokeSOAPMessage(
 					pstrControlURL,
 					pstrServiceType, 
 					FENLENOR.Resources.StringResources.VariableType_StringCollection_0025,
-					scargstrReturnArgumentValue,
-					scargstrInputArgumentValue,
+					scargstrArgumentName,
+					scargstrArgumentValue,
 					new StringCollection(),
 					new StringCollection());
 			}
@@ -219,25 +214,25 @@ namespace FENLENOR.WANDevice.WANConnectionDevice.WANDSLLinkConfig
 	
 			try
 			{
-				StringCollection scargstrReturnArgumentValue = new StringCollection();
+				StringCollection scargstrArgumentName = new StringCollection();
 				// Uses the same name resource as SetDSLLinkType and as the second GetInfo value,
 				// and only that one value is read back.
-				scargstrReturnArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0021);
+				scargstrArgumentName.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0021);
 	
-				StringCollection scargstrInputArgumentValue = new StringCollection();
+				StringCollection scargstrArgumentValue = new StringCollection();
 				objCTOTR64ActionResult = httpsoapproxy.InvokeSOAPMessage(
 					pstrControlURL,
 					pstrServiceType, 
 					FENLENOR.Resources.StringResources.VariableType_StringCollection_0026,
 					new StringCollection(),
 					new StringCollection(),
-					scargstrReturnArgumentValue,
-					scargstrInputArgumentValue);
+					scargstrArgumentName,
+					scargstrArgumentValue);
 
 				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == objCTOTR64ActionResult.eResult)
 				{
 					pGetDSLLinkInfoResponse = new GetDSLLinkInfoResponse();
-					pGetDSLLinkInfoResponse.NewDSLLinkType = scargstrInputArgumentValue[0];
+					pGetDSLLinkInfoResponse.NewDSLLinkType = scargstrArgumentValue[0];
 				}
 			}
 			catch (Exception ex)
@@ -258,18 +253,18 @@ namespace FENLENOR.WANDevice.WANConnectionDevice.WANDSLLinkConfig
 	
 			try
 			{
-				StringCollection scargstrReturnArgumentValue = new StringCollection();
-                scargstrReturnArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0023);
+				StringCollection scargstrArgumentName = new StringCollection();
+                scargstrArgumentName.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0023);
 	
-				StringCollection scargstrInputArgumentValue = new StringCollection();
+				StringCollection scargstrArgumentValue = new StringCollection();
 				objCTOTR64ActionResult = httpsoapproxy.InvokeSOAPMessage(
 					pstrControlURL,
 					pstrServiceType, 
 					FENLENOR.Resources.StringResources.VariableType_StringCollection_0027,
 					new StringCollection(),
 					new StringCollection(),
-					scargstrReturnArgumentValue,
-					scargstrInputArgumentValue);
+					scargstrArgumentName,
+					scargstrArgumentValue);
 
 				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == objCTOTR64ActionResult.eResult)
 				{
@@ -278,7 +273,7 @@ namespace FENLENOR.WANDevice.WANConnectionDevice.WANDSLLinkConfig
 					// Only an exact match of 0016 reads as false. A missing index 0 throws after
 					// the new response is already assigned, and the result becomes
 					// CLIENTEXCEPTION.
-					if (1 == (scargstrInputArgumentValue[0].Equals(FENLENOR.Resources.StringResources.VariableType_StringCollection_0016) ? 1 : 0))
+					if (scargstrArgumentValue[0].Equals(FENLENOR.Resources.StringResources.VariableType_StringCollection_0016))
 					{
 						pGetAutoConfigResponse.NewAutoConfig = false;
 					}
@@ -307,25 +302,25 @@ namespace FENLENOR.WANDevice.WANConnectionDevice.WANDSLLinkConfig
 	
 			try
 			{
-				StringCollection scargstrReturnArgumentValue = new StringCollection();
-				scargstrReturnArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0024);
+				StringCollection scargstrArgumentName = new StringCollection();
+				scargstrArgumentName.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0024);
 	
-				StringCollection scargstrInputArgumentValue = new StringCollection();
+				StringCollection scargstrArgumentValue = new StringCollection();
 				objCTOTR64ActionResult = httpsoapproxy.InvokeSOAPMessage(
 					pstrControlURL,
 					pstrServiceType, 
 					FENLENOR.Resources.StringResources.VariableType_StringCollection_0028,
 					new StringCollection(),
 					new StringCollection(),
-					scargstrReturnArgumentValue,
-					scargstrInputArgumentValue);
+					scargstrArgumentName,
+					scargstrArgumentValue);
 
 				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == objCTOTR64ActionResult.eResult)
 				{
 					pGetDestinationAddressResponse = new GetDestinationAddressResponse();
 					// The address is copied as text without parsing, so whatever format the device
 					// reports passes through unchanged.
-					pGetDestinationAddressResponse.NewDestinationAddress = scargstrInputArgumentValue[0];
+					pGetDestinationAddressResponse.NewDestinationAddress = scargstrArgumentValue[0];
 				}
 			}
 			catch (Exception ex)
@@ -347,43 +342,34 @@ namespace FENLENOR.WANDevice.WANConnectionDevice.WANDSLLinkConfig
 	
 			try
 			{
-				StringCollection scargstrReturnArgumentValue = new StringCollection();
-                scargstrReturnArgumentValue.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0029);
-                scargstrReturnArgumentValue.Insert(1, FENLENOR.Resources.StringResources.VariableType_StringCollection_0030);
-                scargstrReturnArgumentValue.Insert(2, FENLENOR.Resources.StringResources.VariableType_StringCollection_0031);
-                scargstrReturnArgumentValue.Insert(3, FENLENOR.Resources.StringResources.VariableType_StringCollection_0032);
+				StringCollection scargstrArgumentName = new StringCollection();
+                scargstrArgumentName.Insert(0, FENLENOR.Resources.StringResources.VariableType_StringCollection_0029);
+                scargstrArgumentName.Insert(1, FENLENOR.Resources.StringResources.VariableType_StringCollection_0030);
+                scargstrArgumentName.Insert(2, FENLENOR.Resources.StringResources.VariableType_StringCollection_0031);
+                scargstrArgumentName.Insert(3, FENLENOR.Resources.StringResources.VariableType_StringCollection_0032);
 	
-				StringCollection scargstrInputArgumentValue = new StringCollection();
+				StringCollection scargstrArgumentValue = new StringCollection();
 				objCTOTR64ActionResult = httpsoapproxy.InvokeSOAPMessage(
 					pstrControlURL,
 					pstrServiceType, 
 					FENLENOR.Resources.StringResources.VariableType_StringCollection_0033,
 					new StringCollection(),
 					new StringCollection(),
-					scargstrReturnArgumentValue,
-					scargstrInputArgumentValue);
+					scargstrArgumentName,
+					scargstrArgumentValue);
 
 				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == objCTOTR64ActionResult.eResult)
 				{
-					uint uiTempATMTransmittedBlocks;
-					uint uiTempATMReceivedBlocks;
-					uint uiTempAAL5CRCErrors;
-					uint uiTempATMCRCErrors;
-
 					cStatisticsWANDSLLinkConfigCStatistics = new CStatistics();
 					// Counters are set in reply order. Unlike the byte counters of the common
 					// interface wrapper, there is no signed fallback: "-1" or a value above
 					// 4294967295 throws OverflowException, the result becomes CLIENTEXCEPTION, and
 					// the CStatistics already assigned keeps only the counters set before the
 					// failure. A null value converts to 0.
-					uiTempATMTransmittedBlocks = System.Convert.ToUInt32(scargstrInputArgumentValue[0]);
-					cStatisticsWANDSLLinkConfigCStatistics.NewATMTransmittedBlocks = uiTempATMTransmittedBlocks;
-					uiTempATMReceivedBlocks = System.Convert.ToUInt32(scargstrInputArgumentValue[1]);
-					cStatisticsWANDSLLinkConfigCStatistics.NewATMReceivedBlocks = uiTempATMReceivedBlocks;
-					uiTempAAL5CRCErrors = System.Convert.ToUInt32(scargstrInputArgumentValue[2]);
-					cStatisticsWANDSLLinkConfigCStatistics.NewAAL5CRCErrors = uiTempAAL5CRCErrors;
-					uiTempATMCRCErrors = System.Convert.ToUInt32(scargstrInputArgumentValue[3]);
-					cStatisticsWANDSLLinkConfigCStatistics.NewATMCRCErrors = uiTempATMCRCErrors;
+					cStatisticsWANDSLLinkConfigCStatistics.NewATMTransmittedBlocks = System.Convert.ToUInt32(scargstrArgumentValue[0]);
+					cStatisticsWANDSLLinkConfigCStatistics.NewATMReceivedBlocks = System.Convert.ToUInt32(scargstrArgumentValue[1]);
+					cStatisticsWANDSLLinkConfigCStatistics.NewAAL5CRCErrors = System.Convert.ToUInt32(scargstrArgumentValue[2]);
+					cStatisticsWANDSLLinkConfigCStatistics.NewATMCRCErrors = System.Convert.ToUInt32(scargstrArgumentValue[3]);
 				}
 			}
 			catch (Exception ex)
