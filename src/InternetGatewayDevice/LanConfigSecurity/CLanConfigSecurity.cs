@@ -61,19 +61,19 @@ namespace FENLENOR.InternetGatewayDevice.LanConfigSecurity
 		public CTOTR64ActionResult SetConfigPassword([In] string strNewConfigPassword)
 		{
 			CTOTR64ActionResult						cresult;
-			StringCollection						inArgs;
-			StringCollection						outArgs;
+			StringCollection						argNames;
+			StringCollection						argValues;
 
 			try
 			{
 				// Names and values are matched by position: index 0 pairs NewConfigPassword with
 				// the caller's password, and the two trailing empty collections ask for no output
 				// values.
-				inArgs = new StringCollection();
-				inArgs.Insert(0, "NewConfigPassword");
-				outArgs = new StringCollection();
-				outArgs.Insert(0, strNewConfigPassword);
-				cresult = httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "SetConfigPassword", inArgs, outArgs, (new StringCollection()), (new StringCollection()));
+				argNames = new StringCollection();
+				argNames.Insert(0, "NewConfigPassword");
+				argValues = new StringCollection();
+				argValues.Insert(0, strNewConfigPassword);
+				cresult = httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "SetConfigPassword", argNames, argValues, (new StringCollection()), (new StringCollection()));
 			}
 			catch (Exception exc)
 			{
@@ -91,19 +91,19 @@ namespace FENLENOR.InternetGatewayDevice.LanConfigSecurity
 		public CTOTR64ActionResult GetInfo([In, Out] ref CInfo pCInfo)
 		{
 			CTOTR64ActionResult						cresult;
-			StringCollection						inArgs;
-			StringCollection						outArgs;
+			StringCollection						argValues;
+			StringCollection						argNames;
 
 			try
 			{
-				// Here the wanted output names go in outArgs and the empty inArgs is passed last;
-				// after the call the values are read from inArgs at the same positions, 0 to 2.
-				outArgs = new StringCollection();
-				outArgs.Insert(0, "NewMaxCharsPassword");
-				outArgs.Insert(1, "NewMinCharsPassword");
-				outArgs.Insert(2, "NewAllowedCharsPassword");
-				inArgs = new StringCollection();
-				cresult = httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "GetInfo", (new StringCollection()), (new StringCollection()), outArgs, inArgs);
+				// Here the wanted output names go in argNames and the empty argValues is passed last;
+				// after the call the values are read from argValues at the same positions, 0 to 2.
+				argNames = new StringCollection();
+				argNames.Insert(0, "NewMaxCharsPassword");
+				argNames.Insert(1, "NewMinCharsPassword");
+				argNames.Insert(2, "NewAllowedCharsPassword");
+				argValues = new StringCollection();
+				cresult = httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "GetInfo", (new StringCollection()), (new StringCollection()), argNames, argValues);
 				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == cresult.eResult)
 				{
 					// pCInfo is replaced before any conversion, so if a conversion throws, the
@@ -111,20 +111,14 @@ namespace FENLENOR.InternetGatewayDevice.LanConfigSecurity
 					// result reports ACTIONRESULT_CLIENTEXCEPTION.
 					pCInfo = new CInfo();
 					// OUT-Argument NewMaxCharsPassword Artdaten ui2
-					uint uiNewMaxCharsPassword;
-					// OUT
-					uiNewMaxCharsPassword = Convert.ToUInt16(inArgs[0]);
+					pCInfo.NewMaxCharsPassword = Convert.ToUInt16(argValues[0]);
 					// The ToUInt16 call above turns "20" into 20 and a null string into 0;
 					// non-numeric text or a value over 65535, such as "70000", throws and lands in
 					// the catch block.
-					pCInfo.NewMaxCharsPassword = uiNewMaxCharsPassword;
 					// OUT-Argument NewMinCharsPassword Artdaten ui2
-					uint uiNewMinCharsPassword;
-					// OUT
-					uiNewMinCharsPassword = Convert.ToUInt16(inArgs[1]);
-					pCInfo.NewMinCharsPassword = uiNewMinCharsPassword;
+					pCInfo.NewMinCharsPassword = Convert.ToUInt16(argValues[1]);
 					// OUT-Argument NewAllowedCharsPassword Artdaten string
-					pCInfo.NewAllowedCharsPassword = inArgs[2];
+					pCInfo.NewAllowedCharsPassword = argValues[2];
 				}
 			}
 			catch (Exception exc)

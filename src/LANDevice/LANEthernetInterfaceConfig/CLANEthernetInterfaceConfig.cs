@@ -60,25 +60,25 @@ namespace FENLENOR.LANDevice.LANEthernetInterfaceConfig
 		public CTOTR64ActionResult SetEnable([In, MarshalAs(UnmanagedType.U1)] bool bNewEnable)
 		{
 			CTOTR64ActionResult						cresult;
-			StringCollection						inArgs;
-			StringCollection						outArgs;
+			StringCollection						argNames;
+			StringCollection						argValues;
 
 			try
 			{
-				// Names and values are paired by index: inArgs holds the argument name NewEnable
-				// and outArgs its value at the same position.
-				inArgs = new StringCollection();
-				inArgs.Insert(0, "NewEnable");
-				outArgs = new StringCollection();
+				// Names and values are paired by index: argNames holds the argument name NewEnable
+				// and argValues its value at the same position.
+				argNames = new StringCollection();
+				argNames.Insert(0, "NewEnable");
+				argValues = new StringCollection();
 				// The bool is sent as "1" for true and "0" for false, the form GetInfo reads back
 				// for the same flag.
 				if ( true == bNewEnable )
-					outArgs.Insert(0, "1");
+					argValues.Insert(0, "1");
 				else
-					outArgs.Insert(0, "0");
+					argValues.Insert(0, "0");
 				// The two empty collections request no output values; the proxy's result is
 				// returned unchanged unless an exception replaces it.
-				cresult = httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "SetEnable", inArgs, outArgs, (new StringCollection()), (new StringCollection()));
+				cresult = httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "SetEnable", argNames, argValues, (new StringCollection()), (new StringCollection()));
 			}
 			catch (Exception exc)
 			{
@@ -98,23 +98,23 @@ namespace FENLENOR.LANDevice.LANEthernetInterfaceConfig
 		/// <returns>Resultat Methodenaufruf</returns>
 		public CTOTR64ActionResult GetInfo([In, Out] ref CInfo pLANEthernetInterfaceConfigInfo)
 		{
-			StringCollection	 					outArgs;
-			StringCollection						inArgs;
+			StringCollection	 					argNames;
+			StringCollection						argValues;
 			CTOTR64ActionResult						cresult = null;
 
 			try
 			{
 				// The five output names are listed in the order the reply is read: after the call
-				// inArgs holds the values, so inArgs[0] is NewEnable and inArgs[4] is
+				// argValues holds the values, so argValues[0] is NewEnable and argValues[4] is
 				// NewDuplexMode.
-				outArgs = new StringCollection();
-				outArgs.Insert(0, "NewEnable");
-				outArgs.Insert(1, "NewStatus");
-				outArgs.Insert(2, "NewMACAddress");
-				outArgs.Insert(3, "NewMaxBitRate");
-				outArgs.Insert(4, "NewDuplexMode");
-				inArgs = new StringCollection();
-				cresult = httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "GetInfo", (new StringCollection()), (new StringCollection()), outArgs, inArgs);
+				argNames = new StringCollection();
+				argNames.Insert(0, "NewEnable");
+				argNames.Insert(1, "NewStatus");
+				argNames.Insert(2, "NewMACAddress");
+				argNames.Insert(3, "NewMaxBitRate");
+				argNames.Insert(4, "NewDuplexMode");
+				argValues = new StringCollection();
+				cresult = httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "GetInfo", (new StringCollection()), (new StringCollection()), argNames, argValues);
 				// Values are copied only when the proxy reports ACTIONRESULT_OK; any other result
 				// leaves the caller's reference as it was.
 				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == cresult.eResult)
@@ -124,24 +124,21 @@ namespace FENLENOR.LANDevice.LANEthernetInterfaceConfig
 					if (pLANEthernetInterfaceConfigInfo == null)
 						pLANEthernetInterfaceConfigInfo = new CInfo();
 					// OUT-Argument Artdaten boolean
-					bool bNewEnable;
-					// OUT
-					if (1 == (inArgs[0].Equals("0") ? 1 : 0))
-						bNewEnable = false;
+					if (argValues[0].Equals("0"))
+						pLANEthernetInterfaceConfigInfo.NewEnable = false;
 					else
-						bNewEnable = true;
+						pLANEthernetInterfaceConfigInfo.NewEnable = true;
 					// The test above yields false only for the exact text "0"; "1", "true" or any
 					// other string gives true, and a null value throws and ends in the catch
 					// block.
-					pLANEthernetInterfaceConfigInfo.NewEnable = bNewEnable;
 					// OUT-Argument Artdaten string
-					pLANEthernetInterfaceConfigInfo.NewStatus = inArgs[1];
+					pLANEthernetInterfaceConfigInfo.NewStatus = argValues[1];
 					// OUT-Argument Artdaten string
-					pLANEthernetInterfaceConfigInfo.NewMACAddress = inArgs[2];
+					pLANEthernetInterfaceConfigInfo.NewMACAddress = argValues[2];
 					// OUT-Argument Artdaten string
-					pLANEthernetInterfaceConfigInfo.NewMaxBitRate = inArgs[3];
+					pLANEthernetInterfaceConfigInfo.NewMaxBitRate = argValues[3];
 					// OUT-Argument Artdaten string
-					pLANEthernetInterfaceConfigInfo.NewDuplexMode = inArgs[4];
+					pLANEthernetInterfaceConfigInfo.NewDuplexMode = argValues[4];
 				}
 			}
 			catch (Exception exc)
@@ -160,48 +157,38 @@ namespace FENLENOR.LANDevice.LANEthernetInterfaceConfig
 		public CTOTR64ActionResult GetStatistics([In, Out] ref CStatistics pLANEthernetInterfaceConfStatistics)
 		{
 			CTOTR64ActionResult						cresult;
-			StringCollection	 					outArgs;
-			StringCollection						inArgs;
+			StringCollection	 					argNames;
+			StringCollection						argValues;
 
 
 			try
 			{
-				// Names are listed in reply order, so inArgs[0] to inArgs[3] hold bytes sent,
+				// Names are listed in reply order, so argValues[0] to argValues[3] hold bytes sent,
 				// bytes received, packets sent and packets received.
-				outArgs = new StringCollection();
-				outArgs.Insert(0, "NewBytesSent");
-				outArgs.Insert(1, "NewBytesReceived");
-				outArgs.Insert(2, "NewPacketsSent");
-				outArgs.Insert(3, "NewPacketsReceived");
-				inArgs = new StringCollection();
-				cresult = httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "GetStatistics", (new StringCollection()), (new StringCollection()), outArgs, inArgs);
+				argNames = new StringCollection();
+				argNames.Insert(0, "NewBytesSent");
+				argNames.Insert(1, "NewBytesReceived");
+				argNames.Insert(2, "NewPacketsSent");
+				argNames.Insert(3, "NewPacketsReceived");
+				argValues = new StringCollection();
+				cresult = httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "GetStatistics", (new StringCollection()), (new StringCollection()), argNames, argValues);
 				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == cresult.eResult)
 				{
 					// On success a new CStatistics replaces the caller's reference, so an object
 					// passed in is not updated; if a later parse throws, the caller keeps this
 					// new, partly filled object.
 					pLANEthernetInterfaceConfStatistics = new CStatistics();
-					//OUT
-					uint uiNewBytesSent;
-					uint uiNewBytesReceived;
-					uint uiNewPacketsSent;
-					uint uiNewPacketsReceived;
-				
 					// OUT-Argument NewBytesSent Artdaten ui4
-					uiNewBytesSent = Convert.ToUInt32(inArgs[0]);
+					pLANEthernetInterfaceConfStatistics.NewBytesSent = Convert.ToUInt32(argValues[0]);
 					// The ToUInt32 call above turns "1500" into 1500 and a null string into 0;
 					// negative or non-numeric text, or anything above 4294967295, throws and ends
 					// in the catch block.
-					pLANEthernetInterfaceConfStatistics.NewBytesSent = uiNewBytesSent;
 					// OUT-Argument NewBytesReceived Artdaten ui4
-					uiNewBytesReceived = Convert.ToUInt32(inArgs[1]);
-					pLANEthernetInterfaceConfStatistics.NewBytesReceived = uiNewBytesReceived;
+					pLANEthernetInterfaceConfStatistics.NewBytesReceived = Convert.ToUInt32(argValues[1]);
 					// OUT-Argument NewPacketsSent Artdaten ui4
-					uiNewPacketsSent = Convert.ToUInt32(inArgs[2]);
-					pLANEthernetInterfaceConfStatistics.NewPacketsSent = uiNewPacketsSent;
+					pLANEthernetInterfaceConfStatistics.NewPacketsSent = Convert.ToUInt32(argValues[2]);
 					// OUT-Argument NewPacketsReceived Artdaten ui4
-					uiNewPacketsReceived = Convert.ToUInt32(inArgs[3]);
-					pLANEthernetInterfaceConfStatistics.NewPacketsReceived = uiNewPacketsReceived;
+					pLANEthernetInterfaceConfStatistics.NewPacketsReceived = Convert.ToUInt32(argValues[3]);
 				}
 			}
 			catch (Exception exc)
@@ -220,21 +207,21 @@ namespace FENLENOR.LANDevice.LANEthernetInterfaceConfig
 		public CTOTR64ActionResult SetMACAddressControllEnabled([In, MarshalAs(UnmanagedType.U1)] bool NewMACAddressControllEnabled)
 		{
 			CTOTR64ActionResult						cresult;
-			StringCollection						inArgs;
-			StringCollection						outArgs;
+			StringCollection						argNames;
+			StringCollection						argValues;
 
 			try
 			{
-				// Same pairing as SetEnable: the name at index 0 of inArgs matches the "1" or "0"
-				// placed at index 0 of outArgs.
-				inArgs = new StringCollection();
-				inArgs.Insert(0, "NewMACAddressControllEnabled");
-				outArgs = new StringCollection();
+				// Same pairing as SetEnable: the name at index 0 of argNames matches the "1" or "0"
+				// placed at index 0 of argValues.
+				argNames = new StringCollection();
+				argNames.Insert(0, "NewMACAddressControllEnabled");
+				argValues = new StringCollection();
 				if ( true == NewMACAddressControllEnabled )
-					outArgs.Insert(0, "1");
+					argValues.Insert(0, "1");
 				else
-					outArgs.Insert(0, "0");
-				cresult = httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "SetMACAddressControllEnabled", inArgs, outArgs, (new StringCollection()), (new StringCollection()));			}
+					argValues.Insert(0, "0");
+				cresult = httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "SetMACAddressControllEnabled", argNames, argValues, (new StringCollection()), (new StringCollection()));			}
 			catch (Exception exc)
 			{
 				cresult = new CTOTR64ActionResult();
@@ -251,18 +238,17 @@ namespace FENLENOR.LANDevice.LANEthernetInterfaceConfig
 		public CTOTR64ActionResult GetMACAddressControllEnabled([In, Out] ref GetMACAddressControllEnabledResponse pGetMACAddressControllEnabledResponse)
 		{
 			CTOTR64ActionResult						cresult = null;
-			StringCollection						inArgs;
-			StringCollection						outArgs;
+			StringCollection						argNames;
+			StringCollection						argValues;
 
 			try
 			{
-				// Here the collections swap roles compared with GetInfo: inArgs names the wanted
-				// output and the empty outArgs, passed last, receives its value, which is read
-				// below as outArgs[0].
-				inArgs = new StringCollection();
-				inArgs.Insert(0, "NewMACAddressControllEnabled");
-				outArgs = new StringCollection();
-				cresult = httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "GetMACAddressControllEnabled", (new StringCollection()), (new StringCollection()), inArgs, outArgs);
+				// argNames names the wanted output and the empty argValues, passed last, receives
+				// its value, which is read below as argValues[0].
+				argNames = new StringCollection();
+				argNames.Insert(0, "NewMACAddressControllEnabled");
+				argValues = new StringCollection();
+				cresult = httpsoapproxy.InvokeSOAPMessage(this.pstrControlURL, this.pstrServiceType, "GetMACAddressControllEnabled", (new StringCollection()), (new StringCollection()), argNames, argValues);
 				if (CTOTR64ActionResult.E_ACTIONRESULT.ACTIONRESULT_OK == cresult.eResult)
 				{
 					// On success the caller's reference is replaced by a new response object; only
@@ -270,13 +256,10 @@ namespace FENLENOR.LANDevice.LANEthernetInterfaceConfig
 					// throws into the catch block.
 					pGetMACAddressControllEnabledResponse = new GetMACAddressControllEnabledResponse();
 					// OUT-Argument bool
-					bool bNewMACAddressControllEnabled;
-					// OUT
-					if (1 == (outArgs[0].Equals("0") ? 1 : 0))
-						bNewMACAddressControllEnabled = false;
+					if (argValues[0].Equals("0"))
+						pGetMACAddressControllEnabledResponse.NewMACAddressControllEnabled = false;
 					else
-						bNewMACAddressControllEnabled = true;
-					pGetMACAddressControllEnabledResponse.NewMACAddressControllEnabled = bNewMACAddressControllEnabled;
+						pGetMACAddressControllEnabledResponse.NewMACAddressControllEnabled = true;
 				}
 			}
 			catch (Exception exc)
