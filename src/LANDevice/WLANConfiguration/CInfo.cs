@@ -66,8 +66,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool flag = this.enable;
-				return flag;
+				return this.enable;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -82,8 +81,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				string str = this.status;
-				return str;
+				return this.status;
 			}
 			set
 			{
@@ -97,8 +95,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				string str = this.maxBitRate;
-				return str;
+				return this.maxBitRate;
 			}
 			set
 			{
@@ -112,8 +109,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				uint num = this.channel;
-				return num;
+				return this.channel;
 			}
 			set
 			{
@@ -127,8 +123,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				string str = this.ssid;
-				return str;
+				return this.ssid;
 			}
 			set
 			{
@@ -142,8 +137,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				string str = this.beaconType;
-				return str;
+				return this.beaconType;
 			}
 			set
 			{
@@ -158,8 +152,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool flag = this.macAddressControlEnabled;
-				return flag;
+				return this.macAddressControlEnabled;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -174,8 +167,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				string str = this.standard;
-				return str;
+				return this.standard;
 			}
 			set
 			{
@@ -189,8 +181,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				string str = this.bssid;
-				return str;
+				return this.bssid;
 			}
 			set
 			{
@@ -204,8 +195,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				string str = this.basicEncryptionModes;
-				return str;
+				return this.basicEncryptionModes;
 			}
 			set
 			{
@@ -219,8 +209,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				string str = this.basicAuthenticationMode;
-				return str;
+				return this.basicAuthenticationMode;
 			}
 			set
 			{
@@ -234,8 +223,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				int num = this.maxCharsSsid;
-				return num;
+				return this.maxCharsSsid;
 			}
 			set
 			{
@@ -249,8 +237,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				int num = this.minCharsSsid;
-				return num;
+				return this.minCharsSsid;
 			}
 			set
 			{
@@ -264,8 +251,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				string str = this.allowedCharsSsid;
-				return str;
+				return this.allowedCharsSsid;
 			}
 			set
 			{
@@ -279,8 +265,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				int num = this.minCharsPsk;
-				return num;
+				return this.minCharsPsk;
 			}
 			set
 			{
@@ -294,8 +279,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				int num = this.maxCharsPsk;
-				return num;
+				return this.maxCharsPsk;
 			}
 			set
 			{
@@ -309,8 +293,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				string str = this.allowedCharsPsk;
-				return str;
+				return this.allowedCharsPsk;
 			}
 			set
 			{

@@ -38,8 +38,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				string str = this.maxBitRate;
-				return str;
+				return this.maxBitRate;
 			}
 			set
 			{
@@ -53,8 +52,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				uint num = this.channel;
-				return num;
+				return this.channel;
 			}
 			set
 			{
@@ -68,8 +66,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				string str = this.ssid;
-				return str;
+				return this.ssid;
 			}
 			set
 			{
@@ -83,8 +80,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				string str = this.beaconType;
-				return str;
+				return this.beaconType;
 			}
 			set
 			{
@@ -99,8 +95,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool flag = this.macAddressControlEnabled;
-				return flag;
+				return this.macAddressControlEnabled;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -115,8 +110,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				string str = this.basicEncryptionModes;
-				return str;
+				return this.basicEncryptionModes;
 			}
 			set
 			{
@@ -130,8 +124,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 		{
 			get
 			{
-				string str = this.basicAuthenticationMode;
-				return str;
+				return this.basicAuthenticationMode;
 			}
 			set
 			{

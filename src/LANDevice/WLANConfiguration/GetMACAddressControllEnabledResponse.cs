@@ -24,8 +24,7 @@ namespace FENLENOR.LANDevice.WLANConfiguration
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool flag = this.macAddressControllEnabled;
-				return flag;
+				return this.macAddressControllEnabled;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
