@@ -185,7 +185,7 @@ namespace FENLENOR
 						// characters 61 to 299.
 						int nsize = npos2 - npos +1;
 						string pstrOneService = m_pstrServiceList.Substring(npos,nsize);
-						int nres = ServiceFactory2List(m_ListServices,strServiceType,pstrOneService);
+						ServiceFactory2List(m_ListServices,strServiceType,pstrOneService);
 					}
 				}
 			}
@@ -274,13 +274,13 @@ namespace FENLENOR
 		    if (pstrServiceType == strServiceDeviceInfo)
 		    {
 			    FENLENOR.InternetGatewayDevice.DeviceInfo.CDeviceInfo pServiceInstance = new FENLENOR.InternetGatewayDevice.DeviceInfo.CDeviceInfo(pstrServiceType,pstrControlURL, m_phttpsoapproxy);
-			    int k = pList.Add(pServiceInstance);
+			    pList.Add(pServiceInstance);
 			    nRc=1;
 		    }
 		    else if (pstrServiceType == strServiceDeviceConfig)
 		    {
 			    FENLENOR.InternetGatewayDevice.DeviceConfig.CDeviceConfig pServiceInstance = new FENLENOR.InternetGatewayDevice.DeviceConfig.CDeviceConfig(pstrServiceType,pstrControlURL, m_phttpsoapproxy);
-			    int k = pList.Add(pServiceInstance);
+			    pList.Add(pServiceInstance);
 			    nRc=1;
 		    }
 		    else if (pstrServiceType == strServiceLayer3Forwarding)
@@ -298,7 +298,7 @@ namespace FENLENOR
 		    else if (pstrServiceType == strServiceManagementServer)
 		    {
 			    FENLENOR.InternetGatewayDevice.ManagementServer.CManagementServer pServiceInstance = new FENLENOR.InternetGatewayDevice.ManagementServer.CManagementServer(pstrServiceType,pstrControlURL, m_phttpsoapproxy);
-			    int k = pList.Add(pServiceInstance);
+			    pList.Add(pServiceInstance);
 			    nRc=1;
 		    }
 		    else if (pstrServiceType == strServiceTime)
@@ -316,25 +316,25 @@ namespace FENLENOR
 		    else if (pstrServiceType == strServiceX_VoIP)
 		    {
 			    FENLENOR.InternetGatewayDevice.X_VoIP.CX_VoIP pServiceInstance = new FENLENOR.InternetGatewayDevice.X_VoIP.CX_VoIP(pstrServiceType,pstrControlURL, m_phttpsoapproxy);
-			    int k = pList.Add(pServiceInstance);
+			    pList.Add(pServiceInstance);
 			    nRc=1;
 		    }
 		    else if (pstrServiceType == strServiceLANHostConfigManagement)
 		    {
 			    FENLENOR.LANDevice.LANHostConfigManagement.CLANHostConfigManagement pServiceInstance = new FENLENOR.LANDevice.LANHostConfigManagement.CLANHostConfigManagement(pstrServiceType,pstrControlURL, m_phttpsoapproxy);
-			    int k = pList.Add(pServiceInstance);
+			    pList.Add(pServiceInstance);
 			    nRc=1;
 		    }
 		    else if (pstrServiceType == strServiceLANEthernetInterfaceConfig)
 		    {
 			    FENLENOR.LANDevice.LANEthernetInterfaceConfig.CLANEthernetInterfaceConfig pServiceInstance = new FENLENOR.LANDevice.LANEthernetInterfaceConfig.CLANEthernetInterfaceConfig(pstrServiceType,pstrControlURL, m_phttpsoapproxy);
-			    int k = pList.Add(pServiceInstance);
+			    pList.Add(pServiceInstance);
 			    nRc=1;
 		    }
 		    else if (pstrServiceType == strServiceLANUSBInterfaceConfig)
 		    {
 			    FENLENOR.LANDevice.LANUSBInterfaceConfig.CLANUSBInterfaceConfig pServiceInstance = new FENLENOR.LANDevice.LANUSBInterfaceConfig.CLANUSBInterfaceConfig(pstrServiceType,pstrControlURL, m_phttpsoapproxy);
-			    int k = pList.Add(pServiceInstance);
+			    pList.Add(pServiceInstance);
 			    nRc=1;
 		    }
 		    else if (pstrServiceType == strServiceWLANConfiguration)
@@ -352,19 +352,19 @@ namespace FENLENOR
 		    else if (pstrServiceType == strServiceWANCommonInterfaceConfig)
 		    {
 			    FENLENOR.WANDevice.WANCommonInterfaceConfig.CWANCommonInterfaceConfig pServiceInstance = new FENLENOR.WANDevice.WANCommonInterfaceConfig.CWANCommonInterfaceConfig(pstrServiceType,pstrControlURL, m_phttpsoapproxy);
-			    int k = pList.Add(pServiceInstance);
+			    pList.Add(pServiceInstance);
 			    nRc=1;
 		    }
 		    else if (pstrServiceType == strServiceWANDSLInterfaceConfig)
 		    {
 			    FENLENOR.WANDevice.WANDSLInterfaceConfig.CWANDSLInterfaceConfig pServiceInstance = new FENLENOR.WANDevice.WANDSLInterfaceConfig.CWANDSLInterfaceConfig(pstrServiceType,pstrControlURL, m_phttpsoapproxy);
-			    int k = pList.Add(pServiceInstance);
+			    pList.Add(pServiceInstance);
 			    nRc=1;
 		    }
 		    else if (pstrServiceType == strServiceWANDSLConnectionManagement)
 		    {
 			    FENLENOR.WANDevice.WANDSLConnectionManagement.CWANDSLConnectionManagement pServiceInstance = new FENLENOR.WANDevice.WANDSLConnectionManagement.CWANDSLConnectionManagement(pstrServiceType,pstrControlURL, m_phttpsoapproxy);
-			    int k = pList.Add(pServiceInstance);
+			    pList.Add(pServiceInstance);
 			    nRc=1;
 		    }
 		    else if (pstrServiceType == strServiceWANDSLDiagnostics)
@@ -376,25 +376,25 @@ namespace FENLENOR
 		    else if (pstrServiceType == strServiceWANDSLLinkConfig)
 		    {
 			    FENLENOR.WANDevice.WANConnectionDevice.WANDSLLinkConfig.CWANDSLLinkConfig pServiceInstance = new FENLENOR.WANDevice.WANConnectionDevice.WANDSLLinkConfig.CWANDSLLinkConfig(pstrServiceType,pstrControlURL, m_phttpsoapproxy);
-			    int k = pList.Add(pServiceInstance);
+			    pList.Add(pServiceInstance);
 			    nRc=1;
 		    }
 		    else if (pstrServiceType == strServiceWANEthernetLinkConfig)
 		    {
 			    FENLENOR.WANDevice.WANConnectionDevice.WANEthernetLinkConfig.CWANEthernetLinkConfig pServiceInstance = new FENLENOR.WANDevice.WANConnectionDevice.WANEthernetLinkConfig.CWANEthernetLinkConfig(pstrServiceType,pstrControlURL, m_phttpsoapproxy);
-			    int k = pList.Add(pServiceInstance);
+			    pList.Add(pServiceInstance);
 			    nRc=1;
 		    }
 		    else if (pstrServiceType == strServiceWANPPPConnection)
 		    {
 			    FENLENOR.WANDevice.WANConnectionDevice.WANPPPConnection.CWANPPPConnection pServiceInstance = new FENLENOR.WANDevice.WANConnectionDevice.WANPPPConnection.CWANPPPConnection(pstrServiceType,pstrControlURL, m_phttpsoapproxy);
-			    int k = pList.Add(pServiceInstance);
+			    pList.Add(pServiceInstance);
 			    nRc=1;
 		    }
             else if (pstrServiceType == strServiceX_WANDeviceConfig)
             {
                 FENLENOR.InternetGatewayDevice.X_WANDeviceConfig.CX_WANDeviceConfig pServiceInstance = new FENLENOR.InternetGatewayDevice.X_WANDeviceConfig.CX_WANDeviceConfig(pstrServiceType, pstrControlURL, m_phttpsoapproxy);
-                int k = pList.Add(pServiceInstance);
+                pList.Add(pServiceInstance);
                 nRc = 1;
             }
 
